@@ -136,18 +136,7 @@ namespace ContractorsControl
 
                 // очистка данных
                 treeViewTree.BeginUpdate();
-                // Removes every work under every department and resets bold, keeping the
-                // enterprises and departments themselves. This lets a second file replace the
-                // first one.
-                foreach (TreeNode node in treeViewTree.Nodes)
-                {
-                    foreach (TreeNode subnode in node.Nodes)
-                    {
-                        subnode.Nodes.Clear();
-                        subnode.NodeFont = new Font(treeViewTree.Font, FontStyle.Regular);
-                    }
-                    node.NodeFont = new Font(treeViewTree.Font, FontStyle.Regular);
-                }
+                ClearWorks();
 
                 // The date and works sections may come in either order. Unknown elements are
                 // skipped.
@@ -315,6 +304,25 @@ namespace ContractorsControl
             catch
             {
                 MessageBox.Show(string.Format("Файл {0} не существует либо имеет неверную структуру. Проверьте наличие файла либо восстановите его структуру.", FileName), "Учёт подрядчиков", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+        }
+
+        /// <summary>
+        /// Удаление всех работ
+        /// </summary>
+        public void ClearWorks()
+        {
+            // Removes every work under every department and resets bold, keeping the
+            // enterprises and departments themselves. This lets a second file replace the
+            // first one.
+            foreach (TreeNode node in treeViewTree.Nodes)
+            {
+                foreach (TreeNode subnode in node.Nodes)
+                {
+                    subnode.Nodes.Clear();
+                    subnode.NodeFont = new Font(treeViewTree.Font, FontStyle.Regular);
+                }
+                node.NodeFont = new Font(treeViewTree.Font, FontStyle.Regular);
             }
         }
 
