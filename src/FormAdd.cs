@@ -177,7 +177,7 @@ namespace ContractorsControl
                 node.Nodes.Add(subnode);
             }
             frmMain.treeViewTree.SelectedNode.Nodes.Add(node);
-            frmMain.treeViewTree.SelectedNode = node;
+            frmMain.treeViewTree.SelectedNode.Expand();
             DialogResult = DialogResult.OK;
         }
     }
