@@ -898,8 +898,8 @@ namespace ContractorsControl
                 SaveTemplates();
                 MessageBox.Show( "Шаблон успешно сохранён.", "Учёт подрядчиков", MessageBoxButtons.OK, MessageBoxIcon.Information );
                 // Setting the index raises SelectedIndexChanged, which reloads every field from
-                // the last template in the list.
-                comboBoxTemplate.SelectedIndex = comboBoxTemplate.Items.Count - 1;
+                // the saved template: i is its index, for a new one as well.
+                comboBoxTemplate.SelectedIndex = i;
             }
         }
 

@@ -80,7 +80,7 @@ namespace ContractorsControl {
 				using(StreamWriter sw = File.CreateText(file_string)) {
 					// запись в файл
 					sw.WriteLine("<?xml version=\"1.0\" encoding=\"utf-8\"?>");
-					sw.WriteLine("<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\">");
+					sw.WriteLine("<Workbook xmlns=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:ss=\"urn:schemas-microsoft-com:office:spreadsheet\" xmlns:x=\"urn:schemas-microsoft-com:office:excel\">");
 					sw.WriteLine("<Styles>");
 					sw.WriteLine("<Style ss:ID=\"column\">");
 					sw.WriteLine("<Alignment ss:Horizontal=\"Center\" ss:Vertical=\"Center\" />");
@@ -805,9 +805,8 @@ namespace ContractorsControl {
 												FormMain.Work work = (FormMain.Work)frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Tag;
 												sw.WriteLine("<Row>");
 												// The name cell spans as many rows as
-												// IncludeDaysCount returns. The loop below writes
-												// one row for each day that has data, so the two
-												// counts are expected to match.
+												// IncludeDaysCount returns: the loop below writes
+												// one row for each day that has data.
 												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
 												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text));
 												sw.WriteLine("</Cell>");
@@ -1257,49 +1256,52 @@ namespace ContractorsControl {
 							}
 						}
 				}
-				sw.WriteLine("<Row>");
-				sw.WriteLine("<Cell ss:StyleID=\"total\">");
-				sw.WriteLine("<Data ss:Type=\"String\">ВСЕГО</Data>");
-				sw.WriteLine("</Cell>");
-				if(template.Repair == true)
-					sw.WriteLine("<Cell ss:StyleID=\"header_grey\" />");
-				if(template.RepairStrings == true && ((template.ContractorsInColls == true && template.PeriodBegin < template.PeriodEnd) || (template.ContractorsInColls == false && frmMain.Contractors.Count > 1)))
-					sw.WriteLine("<Cell ss:StyleID=\"header_grey\" />");
-				count = 1;
-				if(template.TotlaByDepartments == true)
-					count ++;
-				if(template.TotlaByEnterprises == true)
-					count ++;
-				if(template.TotlaByCategories == true)
-					count ++;
-				// The range from enterprise_range_index covers every body row: enterprise headers,
-				// works, department subtotals, enterprise subtotals and category totals. Each
-				// enabled subtotal layer repeats the full amount once more, so count is 1 plus one
-				// per enabled layer. Example: works summing to 10, with department and enterprise
-				// totals on and category totals off, give SUM = 30 and 30 / 3 = 10. Adding a new
-				// kind of summary row to the body means adding it to count too.
-				string cells_range_string = String.Format("SUM(R[-{0}]C:R[-1]C)/{1}", row_count - enterprise_range_index, count);
-				if(template.ContractorsInColls == true)
-					for(int i = 0; i < frmMain.Contractors.Count; i ++) {
-						sw.WriteLine(String.Format("<Cell ss:StyleID=\"header_grey\" ss:Formula=\"={0}\">", cells_range_string));
-						sw.WriteLine("<Data ss:Type=\"Number\" />");
-						sw.WriteLine("</Cell>");
-					}
-				else
-					for(int i = template.PeriodBegin; i <= template.PeriodEnd; i ++) {
-						sw.WriteLine(String.Format("<Cell ss:StyleID=\"header_grey\" ss:Formula=\"={0}\">", cells_range_string));
-						sw.WriteLine("<Data ss:Type=\"Number\" />");
-						sw.WriteLine("</Cell>");
-					}
-				if(template.TotalByWork == true) {
-					sw.WriteLine(String.Format("<Cell ss:StyleID=\"header_grey\" ss:Formula=\"={0}\">", cells_range_string));
-					sw.WriteLine("<Data ss:Type=\"Number\" />");
+				// строка «ВСЕГО» - по флажку «По всем структурным единицам»
+				if(template.TotlaByTotal == true) {
+					sw.WriteLine("<Row>");
+					sw.WriteLine("<Cell ss:StyleID=\"total\">");
+					sw.WriteLine("<Data ss:Type=\"String\">ВСЕГО</Data>");
 					sw.WriteLine("</Cell>");
+					if(template.Repair == true)
+						sw.WriteLine("<Cell ss:StyleID=\"header_grey\" />");
+					if(template.RepairStrings == true && ((template.ContractorsInColls == true && template.PeriodBegin < template.PeriodEnd) || (template.ContractorsInColls == false && frmMain.Contractors.Count > 1)))
+						sw.WriteLine("<Cell ss:StyleID=\"header_grey\" />");
+					count = 1;
+					if(template.TotlaByDepartments == true)
+						count ++;
+					if(template.TotlaByEnterprises == true)
+						count ++;
+					if(template.TotlaByCategories == true)
+						count ++;
+					// The range from enterprise_range_index covers every body row: enterprise headers,
+					// works, department subtotals, enterprise subtotals and category totals. Each
+					// enabled subtotal layer repeats the full amount once more, so count is 1 plus one
+					// per enabled layer. Example: works summing to 10, with department and enterprise
+					// totals on and category totals off, give SUM = 30 and 30 / 3 = 10. Adding a new
+					// kind of summary row to the body means adding it to count too.
+					string cells_range_string = String.Format("SUM(R[-{0}]C:R[-1]C)/{1}", row_count - enterprise_range_index, count);
+					if(template.ContractorsInColls == true)
+						for(int i = 0; i < frmMain.Contractors.Count; i ++) {
+							sw.WriteLine(String.Format("<Cell ss:StyleID=\"header_grey\" ss:Formula=\"={0}\">", cells_range_string));
+							sw.WriteLine("<Data ss:Type=\"Number\" />");
+							sw.WriteLine("</Cell>");
+						}
+					else
+						for(int i = template.PeriodBegin; i <= template.PeriodEnd; i ++) {
+							sw.WriteLine(String.Format("<Cell ss:StyleID=\"header_grey\" ss:Formula=\"={0}\">", cells_range_string));
+							sw.WriteLine("<Data ss:Type=\"Number\" />");
+							sw.WriteLine("</Cell>");
+						}
+					if(template.TotalByWork == true) {
+						sw.WriteLine(String.Format("<Cell ss:StyleID=\"header_grey\" ss:Formula=\"={0}\">", cells_range_string));
+						sw.WriteLine("<Data ss:Type=\"Number\" />");
+						sw.WriteLine("</Cell>");
+					}
+					if(template.Note == true)
+						sw.WriteLine("<Cell ss:StyleID=\"header_grey\" />");
+					sw.WriteLine("</Row>");
+					row_count ++;
 				}
-				if(template.Note == true)
-					sw.WriteLine("<Cell ss:StyleID=\"header_grey\" />");
-				sw.WriteLine("</Row>");
-				row_count ++;
 			}
 			// подпись
 			if(((FormReportConstructor.Person)template.Vises[0]).Include == true) {
@@ -1363,17 +1365,12 @@ namespace ContractorsControl {
 		/// <param name="periodbegin">начальный день месяца</param>
 		/// <param name="periodend">конечный день месяца</param>
 		private int IncludeDaysCount(int enterprise, int department, int work, int periodbegin, int periodend) {
-			// Returns the largest number of days with data for any single contractor. It is not
-			// the number of distinct days across contractors.
+			// Counts the days of the period on which any contractor has data (IncludeDay), that
+			// is, the rows the work takes with contractors in columns.
 			int days_count = 0;
-			for(int i = 0; i < frmMain.Contractors.Count; i ++) {
-				int count = 0;
-				for(int j = periodbegin; j <= periodend; j ++)
-					if(IncludeContractor(enterprise, department, work, i, j, j) == true)
-						count ++;
-				if(count > days_count)
-					days_count = count;
-			}
+			for(int j = periodbegin; j <= periodend; j ++)
+				if(IncludeDay(enterprise, department, work, j) == true)
+					days_count ++;
 			return days_count;
 		}
 		#endregion

@@ -117,6 +117,41 @@ namespace ContractorsControl.Tests
             return main;
         }
 
+        /// <summary>
+        /// A work element of a plan file. Each contractor is given as "day=value ..." pairs;
+        /// the other days are 0.
+        /// </summary>
+        public static string Work(int enterprise, int department, string name, int daycount, params string[] contractors)
+        {
+            string xml = string.Format("<work enterprise=\"{0}\" department=\"{1}\" name=\"{2}\" repair=\"1\" note=\"прим. {2}\">", enterprise, department, name);
+            foreach (string values in contractors)
+            {
+                string[] days = new string[daycount];
+                for (int i = 0; i < daycount; i++)
+                    days[i] = "0";
+                foreach (string pair in values.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                    days[int.Parse(pair.Split('=')[0]) - 1] = pair.Split('=')[1];
+                xml += "<contractor>";
+                foreach (string day in days)
+                    xml += string.Format("<day value=\"{0}\"/>", day);
+                xml += "</contractor>";
+            }
+            return xml + "</work>";
+        }
+
+        /// <summary>Writes a plan file and opens it through the main window's Open button.</summary>
+        public static string Open(FormMain main, int year, int month, params string[] works)
+        {
+            string path = TempFile("plan.ccd");
+            System.IO.File.WriteAllText(path, string.Format("<root><date year=\"{0}\" month=\"{1}\" /><works>{2}</works></root>", year, month, string.Concat(works)));
+            // A plan already open is offered for saving first.
+            if (main.FileName == "")
+                Answer(() => Click(main, "buttonOpen_Click"), File(main, "openFileDialogMain", path));
+            else
+                Answer(() => Click(main, "buttonOpen_Click"), Reply(DialogResult.No), File(main, "openFileDialogMain", path));
+            return path;
+        }
+
         public static string TempFile(string name)
         {
             string dir = Path.Combine(Path.GetTempPath(), "ContractorsControl.Tests");
