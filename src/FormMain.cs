@@ -303,6 +303,8 @@ namespace ContractorsControl
             }
             catch
             {
+                // A file that fails after BeginUpdate would leave the tree without redrawing.
+                treeViewTree.EndUpdate();
                 MessageBox.Show(string.Format("Файл {0} не существует либо имеет неверную структуру. Проверьте наличие файла либо восстановите его структуру.", FileName), "Учёт подрядчиков", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
@@ -952,25 +954,30 @@ namespace ContractorsControl
             if (SourceNode.NodeFont.Strikeout)
             {
                 // Moving a contractor list: values go to the target and the source is set to "0",
-                // so the total stays the same.
-                if (treeViewTree.SelectedNode.Level == 3)
+                // so the total stays the same. On a work the target is its contractor with the
+                // same position, as for a copied list.
+                if (SourceNode.Level == 3)
                 {
+                    TreeNode target = treeViewTree.SelectedNode;
+                    if (target.Level == 2)
+                        target = target.Nodes[SourceNode.Index];
                     // перемещение расстановки
                     for (int i = 0; i < ((ArrayList)SourceNode.Tag).Count; i++)
                     {
-                        ((ArrayList)treeViewTree.SelectedNode.Tag)[i] = ((ArrayList)SourceNode.Tag)[i];
+                        ((ArrayList)target.Tag)[i] = ((ArrayList)SourceNode.Tag)[i];
                         ((ArrayList)SourceNode.Tag)[i] = "0";
                     }
                     if (SourceNode.NodeFont.Bold)
                     {
-                        treeViewTree.SelectedNode.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
-                        treeViewTree.SelectedNode.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
-                        treeViewTree.SelectedNode.Parent.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
-                        treeViewTree.SelectedNode.Parent.Parent.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                        target.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                        target.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                        target.Parent.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                        target.Parent.Parent.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                     }
                     // The source now holds only zeros, so its mark is dropped and it shows as
-                    // plain.
-                    SourceNode.NodeFont = new Font(treeViewTree.Font, FontStyle.Regular);
+                    // plain, and so do its work, department and enterprise if nothing else holds
+                    // data.
+                    CheckToUnbold(SourceNode);
                 }
                 else
                 {
@@ -1678,7 +1685,8 @@ namespace ContractorsControl
             // which may be in another department.
             if ((targetnode != null) && (movenode.Level == 2) && (targetnode.Level == 2))
             {
-                if (e.Effect == DragDropEffects.Move)
+                // A work dropped onto itself stays where it is.
+                if ((e.Effect == DragDropEffects.Move) && (targetnode != movenode))
                 {
                     movenode.Remove();
                     targetnode.Parent.Nodes.Insert(targetnode.Index, movenode);
@@ -1728,8 +1736,10 @@ namespace ContractorsControl
         {
             switch (e.KeyCode)
             {
+                // Only a work can be deleted, as in the context menu.
                 case Keys.Delete:
-                    Delete();
+                    if (treeViewTree.SelectedNode.Level == 2)
+                        Delete();
                     break;
                 // Backspace clears the data under the selected node, the same as the Clear menu
                 // item.
