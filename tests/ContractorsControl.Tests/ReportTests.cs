@@ -10,7 +10,7 @@ namespace ContractorsControl.Tests
     /// <summary>
     /// The report constructor and selector, opened from the main window with a plan loaded.
     /// </summary>
-    public class ReportTests
+    public class ReportTests : IDisposable
     {
         const string Ss = "urn:schemas-microsoft-com:office:spreadsheet";
         FormMain main;
@@ -27,6 +27,13 @@ namespace ContractorsControl.Tests
             Ui.Open(main, 2026, 10,
                 Ui.Work(0, 0, "Насосная", 30, "3=2", "5=4"),
                 Ui.Work(1, 1, "Котельная", 30, "5=1 6=7", ""));
+        }
+
+        public void Dispose()
+        {
+            foreach (FormReportConstructor constructor in Application.OpenForms.OfType<FormReportConstructor>().ToArray())
+                constructor.Dispose();
+            main.Dispose();
         }
 
         FormReportConstructor OpenConstructor()
@@ -103,7 +110,6 @@ namespace ContractorsControl.Tests
             string file = File.ReadAllText(Path.Combine(Application.StartupPath, "Templates.xml"));
             Assert.DoesNotContain("Первый", file);
             Assert.Contains("name=\"Второй\"", file);
-            main.Dispose();
         }
 
         [Fact]
@@ -120,7 +126,16 @@ namespace ContractorsControl.Tests
             messages = Ui.Answer(() => constructor.numericUpDownBegin.Value = 11, Ui.Reply(DialogResult.OK));
             Assert.Equal("Дата начала периода не может быть больше даты конца периода.", messages.Single());
             Assert.Equal(10, constructor.numericUpDownBegin.Value);
-            main.Dispose();
+        }
+
+        [Fact]
+        public void MissingTemplatesFileGivesAMessageAndTheConstructorCloses()
+        {
+            File.Delete(Path.Combine(Application.StartupPath, "Templates.xml"));
+            FormReportConstructor constructor = null;
+            var messages = Ui.Answer(() => constructor = OpenConstructor(), Ui.Reply(DialogResult.OK));
+            Assert.StartsWith("Отсутствует или поврежден файл шаблонов Templates.xml.", messages.Single());
+            Assert.False(constructor.Visible);
         }
 
         [Fact]
@@ -136,7 +151,6 @@ namespace ContractorsControl.Tests
             XmlNode name = sheet.SelectSingleNode("s:Table/s:Row/s:Cell[s:Data='Насосная']", Ns(doc));
             Assert.Equal("1", name.Attributes["ss:MergeDown"].Value);
             Assert.Equal("1", name.NextSibling.Attributes["ss:MergeDown"].Value);
-            main.Dispose();
         }
 
         [Fact]
@@ -152,7 +166,6 @@ namespace ContractorsControl.Tests
             // name, repair, contractor, days 3 to 6, note
             Assert.Equal(new[] { "Котельная", "С", "Подрядчик 1", "", "", "1", "7", "прим. Котельная" }, Row(sheet, "Котельная"));
             Assert.Equal(new[] { "Подрядчик 2", "", "", "4", "" }, Row(sheet, "Подрядчик 2"));
-            main.Dispose();
         }
 
         [Fact]
@@ -169,7 +182,6 @@ namespace ContractorsControl.Tests
             Assert.Equal(2, sheets.Count);
             Assert.NotNull(Row(sheets[0], "ВСЕГО"));
             Assert.Null(Row(sheets[1], "ВСЕГО"));
-            main.Dispose();
         }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -15,6 +17,24 @@ namespace ContractorsControl.Tests
             Assert.Equal(3, main.comboBoxRepair.Items.Count);
             Assert.Equal(12, main.Monthes.Count);
             main.Dispose();
+        }
+
+        [Fact]
+        public void MissingConfigurationGivesAnErrorAndTheWindowCloses()
+        {
+            string folder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetTempPath();
+            try
+            {
+                FormMain main = new FormMain();
+                var messages = Ui.Answer(() => main.Show(), Ui.Reply(DialogResult.OK), Ui.Reply(DialogResult.Yes));
+                Assert.StartsWith("Отсутствует или поврежден инициализационный файл ContractorsControl.xml.", messages[0]);
+                Assert.False(main.Visible);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = folder;
+            }
         }
     }
 }
