@@ -1688,8 +1688,17 @@ namespace ContractorsControl
                 // A work dropped onto itself stays where it is.
                 if ((e.Effect == DragDropEffects.Move) && (targetnode != movenode))
                 {
+                    TreeNode oldparent = movenode.Parent;
                     movenode.Remove();
                     targetnode.Parent.Nodes.Insert(targetnode.Index, movenode);
+                    // The old department keeps its bold mark only while another work there
+                    // holds data.
+                    bool bold = false;
+                    foreach (TreeNode node in oldparent.Nodes)
+                        if ((node.NodeFont != null) && node.NodeFont.Bold)
+                            bold = true;
+                    if (!bold)
+                        CheckToUnbold(oldparent);
                 }
                 else if (e.Effect == DragDropEffects.Copy)
                 {
@@ -1711,6 +1720,12 @@ namespace ContractorsControl
                         node.Nodes[i].Tag = arrangement;
                     }
                     targetnode.Parent.Nodes.Insert(targetnode.Index, node);
+                }
+                // The department and the enterprise that get a work with data are bold.
+                if ((movenode.NodeFont != null) && movenode.NodeFont.Bold)
+                {
+                    targetnode.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                    targetnode.Parent.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                 }
             }
         }

@@ -285,6 +285,9 @@ namespace ContractorsControl.Tests
             Assert.Same(boiler, tree.Nodes[1].Nodes[0].Nodes[0]);
             Assert.Same(store, tree.Nodes[1].Nodes[0].Nodes[1]);
             Assert.Empty(tree.Nodes[0].Nodes[1].Nodes);
+            // The bold marks follow the work that holds data.
+            Assert.False(Bold(tree.Nodes[0].Nodes[1]));
+            Assert.True(Bold(tree.Nodes[0]) && Bold(tree.Nodes[1].Nodes[0]) && Bold(tree.Nodes[1]));
             Drop(pump, store, DragDropEffects.Copy);
             TreeNode copy = tree.Nodes[1].Nodes[0].Nodes[1];
             Assert.Equal("Насосная", copy.Text);
