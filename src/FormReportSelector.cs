@@ -5,6 +5,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
+using System.Security;
 using System.Windows.Forms;
 
 #endregion
@@ -383,7 +384,7 @@ namespace ContractorsControl {
 		/// <param name="template">шаблон</param>
 		private void CreateWorksheet(StreamWriter sw, FormReportConstructor.Template template) {
 			// открытие рабочего листа
-			sw.WriteLine(String.Format("<Worksheet ss:Name=\"{0}\">", template.Name));
+			sw.WriteLine(String.Format("<Worksheet ss:Name=\"{0}\">", SecurityElement.Escape(template.Name)));
 			// открытие раздела определения именованных диапазонов
 			sw.WriteLine("<Names>");
 			// Print_Titles points at rows linecount and linecount + 1 of this sheet. The visa
@@ -394,7 +395,7 @@ namespace ContractorsControl {
 			if(((FormReportConstructor.Person)template.Vises[1]).Include == true || ((FormReportConstructor.Person)template.Vises[2]).Include == true)
 				linecount = linecount + 4;
 			// диапазоны для печати заголовков
-			sw.WriteLine(String.Format("<NamedRange ss:Name=\"Print_Titles\" ss:RefersTo=\"={0}!R{1}:R{2}\"/>", template.Name, linecount, linecount + 1));
+			sw.WriteLine(String.Format("<NamedRange ss:Name=\"Print_Titles\" ss:RefersTo=\"={0}!R{1}:R{2}\"/>", SecurityElement.Escape(template.Name), linecount, linecount + 1));
 			// закрытие раздела определения именованных диапазонов
 			sw.WriteLine("</Names>");
 			// открытие таблицы
@@ -456,18 +457,18 @@ namespace ContractorsControl {
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
 					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 - 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", ((FormReportConstructor.Person)template.Vises[2]).Post));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[2]).Post)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count / 2 + column_count % 2 - 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", ((FormReportConstructor.Person)template.Vises[1]).Post));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[1]).Post)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
 					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 - 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", ((FormReportConstructor.Person)template.Vises[2]).Name));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[2]).Name)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count / 2 + column_count % 2 - 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", ((FormReportConstructor.Person)template.Vises[1]).Name));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[1]).Name)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 				} else {
@@ -478,12 +479,12 @@ namespace ContractorsControl {
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
 					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count - 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", ((FormReportConstructor.Person)template.Vises[1]).Post));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[1]).Post)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
 					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count - 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", ((FormReportConstructor.Person)template.Vises[1]).Name));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[1]).Name)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 				}
@@ -496,12 +497,12 @@ namespace ContractorsControl {
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
 					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 + column_count % 2 - 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", ((FormReportConstructor.Person)template.Vises[2]).Post));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[2]).Post)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
 					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 + column_count % 2 - 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", ((FormReportConstructor.Person)template.Vises[2]).Name));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[2]).Name)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 				} else
@@ -512,13 +513,13 @@ namespace ContractorsControl {
 			// название отчёта
 			sw.WriteLine("<Row>");
 			sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"title_main\">", column_count - 1));
-			sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", template.Name));
+			sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(template.Name)));
 			sw.WriteLine("</Cell>");
 			sw.WriteLine("</Row>");
 			// подзаголовок отчёта
 			sw.WriteLine("<Row>");
 			sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"title_detail\">", column_count - 1));
-			sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", template.Subtitle));
+			sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(template.Subtitle)));
 			sw.WriteLine("</Cell>");
 			sw.WriteLine("</Row>");
 			// дата отчёта
@@ -741,7 +742,7 @@ namespace ContractorsControl {
 												FormMain.Work work = (FormMain.Work)frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Tag;
 												sw.WriteLine("<Row>");
 												sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_left\">", colspan));
-												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text));
+												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
 													sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
@@ -793,7 +794,7 @@ namespace ContractorsControl {
 														}
 														if(template.Note == true) {
 															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_right\">", colspan));
-															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", work.Note));
+															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 															sw.WriteLine("</Cell>");
 														}
 														((ArrayList)days_range[day - template.PeriodBegin]).Add(row_count);
@@ -808,7 +809,7 @@ namespace ContractorsControl {
 												// IncludeDaysCount returns: the loop below writes
 												// one row for each day that has data.
 												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
-												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text));
+												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
 													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
@@ -853,7 +854,7 @@ namespace ContractorsControl {
 															}
 															if(template.Note == true) {
 																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
-																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", work.Note));
+																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 																sw.WriteLine("</Cell>");
 															}
 															sw.WriteLine("</Row>");
@@ -915,7 +916,7 @@ namespace ContractorsControl {
 												FormMain.Work work = ((FormMain.Work)frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Tag);
 												sw.WriteLine("<Row>");
 												sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_left\">", colspan));
-												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text));
+												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
 													sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
@@ -962,7 +963,7 @@ namespace ContractorsControl {
 														}
 														if(template.Note == true) {
 															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_right\">", colspan));
-															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", work.Note));
+															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 															sw.WriteLine("</Cell>");
 														}
 														((ArrayList)days_range[l]).Add(row_count);
@@ -977,7 +978,7 @@ namespace ContractorsControl {
 												// with data, which is the number of rows the loop
 												// below writes.
 												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", (int)(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
-												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text));
+												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
 													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", (int)(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
@@ -1019,7 +1020,7 @@ namespace ContractorsControl {
 															}
 															if(template.Note == true) {
 																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", (int)(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
-																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", work.Note));
+																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 																sw.WriteLine("</Cell>");
 															}
 															sw.WriteLine("</Row>");
@@ -1311,7 +1312,7 @@ namespace ContractorsControl {
 				sw.WriteLine("</Row>");
 				sw.WriteLine("<Row>");
 				sw.WriteLine("<Cell ss:StyleID=\"signature_left\">");
-				sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", ((FormReportConstructor.Person)template.Vises[0]).Post));
+				sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[0]).Post)));
 				sw.WriteLine("</Cell>");
 				sw.WriteLine("<Cell></Cell>");
 				sw.WriteLine("<Cell></Cell>");
@@ -1319,7 +1320,7 @@ namespace ContractorsControl {
 				// column_count - 4 more makes the name reach the last column. Example: 9 columns
 				// give 3 + 1 + 5 = 9. This needs at least 4 columns.
 				sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count - 4)));
-				sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", ((FormReportConstructor.Person)template.Vises[0]).Name));
+				sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[0]).Name)));
 				sw.WriteLine("</Cell>");
 				sw.WriteLine("</Row>");
 				row_count = row_count + 2;

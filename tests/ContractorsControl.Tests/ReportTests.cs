@@ -141,12 +141,16 @@ namespace ContractorsControl.Tests
         [Fact]
         public void ContractorsInColumnsGiveARowForEachDayOnWhichAnyContractorWorks()
         {
+            // Typed texts with quotes, ampersands and angle brackets keep the workbook well-formed.
+            main.treeViewTree.SelectedNode = main.treeViewTree.Nodes[0].Nodes[0].Nodes[0];
+            ((TextBox)Ui.Get(main, "textBoxNote")).Text = "<срочно> & \"днём\"";
             FormReportConstructor constructor = OpenConstructor();
-            constructor.textBoxName.Text = "Расстановка";
+            constructor.textBoxName.Text = "Расстановка & <план>";
             XmlDocument doc = Report(constructor);
             XmlNode sheet = doc.DocumentElement.SelectSingleNode("s:Worksheet", Ns(doc));
+            Assert.Equal("Расстановка & <план>", sheet.Attributes["ss:Name"].Value);
             // name, repair, day, contractor 1, contractor 2, note
-            Assert.Equal(new[] { "Насосная", "С", "3", "2", "", "прим. Насосная" }, Row(sheet, "Насосная"));
+            Assert.Equal(new[] { "Насосная", "С", "3", "2", "", "<срочно> & \"днём\"" }, Row(sheet, "Насосная"));
             Assert.Equal(new[] { "5", "", "4" }, Row(sheet, "5"));
             XmlNode name = sheet.SelectSingleNode("s:Table/s:Row/s:Cell[s:Data='Насосная']", Ns(doc));
             Assert.Equal("1", name.Attributes["ss:MergeDown"].Value);
