@@ -529,6 +529,32 @@ namespace ContractorsControl
         }
 
         /// <summary>
+        /// Снятие жирного шрифта с прежнего родительского узла, если в нём не осталось выделенных узлов
+        /// </summary>
+        /// <param name="ParentNode">прежний родительский узел</param>
+        private void CheckParentToUnbold(TreeNode ParentNode)
+        {
+            // проверяем, осталось ли выделение (жирность) у прежнего родительского узла;
+            // как только найден выделенный узел, остальные смотреть не нужно
+            bool result = true;
+            foreach (TreeNode node in ParentNode.Nodes)
+            {
+                if (node.NodeFont != null)
+                {
+                    if (node.NodeFont.Bold)
+                    {
+                        result = false;
+                        break;
+                    }
+                }
+            }
+            if (result)
+            {
+                CheckToUnbold(ParentNode);
+            }
+        }
+
+        /// <summary>
         /// Выбор узла в дереве
         /// </summary>
         /// <param name="CurrentNode">текущий выбранный узел</param>
@@ -993,24 +1019,7 @@ namespace ContractorsControl
                     // The old department is checked after removing the node. If no bold work is
                     // left there, bold is removed up the tree.
                     SourceNode.Remove();
-                    // проверяем, осталось ли выделение (жирность) у прежнего родительского узла;
-                    // как только найден выделенный узел, остальные смотреть не нужно
-                    bool result = true;
-                    foreach (TreeNode node in checkparentnode.Nodes)
-                    {
-                        if (node.NodeFont != null)
-                        {
-                            if (node.NodeFont.Bold)
-                            {
-                                result = false;
-                                break;
-                            }
-                        }
-                    }
-                    if (result)
-                    {
-                        CheckToUnbold(checkparentnode);
-                    }
+                    CheckParentToUnbold(checkparentnode);
                     if (SourceNode.NodeFont.Bold)
                     {
                         SourceNode.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
@@ -1692,13 +1701,8 @@ namespace ContractorsControl
                     movenode.Remove();
                     targetnode.Parent.Nodes.Insert(targetnode.Index, movenode);
                     // The old department keeps its bold mark only while another work there
-                    // holds data.
-                    bool bold = false;
-                    foreach (TreeNode node in oldparent.Nodes)
-                        if ((node.NodeFont != null) && node.NodeFont.Bold)
-                            bold = true;
-                    if (!bold)
-                        CheckToUnbold(oldparent);
+                    // holds data, as after Paste.
+                    CheckParentToUnbold(oldparent);
                 }
                 else if (e.Effect == DragDropEffects.Copy)
                 {
