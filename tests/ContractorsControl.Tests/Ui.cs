@@ -16,9 +16,6 @@ namespace ContractorsControl.Tests
     /// </summary>
     static class Ui
     {
-        /// <summary>Texts of the message boxes shown since the last Answer call.</summary>
-        public static List<string> Messages = new List<string>();
-
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
         public static object Get(object target, string name)
@@ -57,7 +54,7 @@ namespace ContractorsControl.Tests
         /// </summary>
         public static List<string> Answer(Action action, params Action<Form>[] answers)
         {
-            Messages = new List<string>();
+            List<string> messages = new List<string>();
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             Form handled = null;
             Timer timer = new Timer();
@@ -74,7 +71,7 @@ namespace ContractorsControl.Tests
                     return;
                 handled = modal;
                 if (modal.GetType().Name == "MessageBoxForm")
-                    Messages.Add((string)Get(modal, "msgbox_text"));
+                    messages.Add((string)Get(modal, "msgbox_text"));
                 // An answer may open another modal window, so it runs outside this tick.
                 Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : Reply(DialogResult.Cancel);
                 modal.BeginInvoke(answer, modal);
@@ -90,7 +87,7 @@ namespace ContractorsControl.Tests
                 timer.Dispose();
             }
             Assert.Empty(queue);
-            return Messages;
+            return messages;
         }
 
         public static Action<Form> Reply(DialogResult result)
