@@ -957,7 +957,9 @@ namespace ContractorsControl
             checkBoxNote.Checked = currentTemplate.Note;
             // The stored day range is fitted to the current month's limits. A begin not above
             // Minimum becomes Minimum, and an end not below Maximum becomes Maximum. For example,
-            // a stored end of 31 in a 30-day month shows as 30.
+            // a stored end of 31 in a 30-day month shows as 30. End goes to Maximum first, so
+            // the new begin is never checked against the previous template's end.
+            numericUpDownEnd.Value = numericUpDownEnd.Maximum;
             if ( numericUpDownBegin.Minimum < currentTemplate.PeriodBegin )
             {
                 numericUpDownBegin.Value = currentTemplate.PeriodBegin;

@@ -85,19 +85,25 @@ namespace ContractorsControl.Tests
             constructor.checkBoxConfirm.Checked = true;
             constructor.textBoxConfirmPerson.Text = "Иванов И. И.";
             constructor.textBoxConfirmPost.Text = "Главный инженер";
-            constructor.numericUpDownBegin.Value = 3;
+            constructor.numericUpDownEnd.Value = 20;
+            constructor.numericUpDownBegin.Value = 12;
             Ui.Answer(() => Ui.Click(constructor, "buttonSave_Click"), Ui.Reply(DialogResult.OK));
             constructor.textBoxName.Text = "Второй";
             constructor.checkBoxConfirm.Checked = false;
+            constructor.numericUpDownBegin.Value = 1;
+            constructor.numericUpDownEnd.Value = 5;
             Ui.Answer(() => Ui.Click(constructor, "buttonSave_Click"), Ui.Reply(DialogResult.OK));
 
             constructor = OpenConstructor();
             ComboBox templates = (ComboBox)Ui.Get(constructor, "comboBoxTemplate");
             Assert.Equal(new object[] { "Первый", "Второй" }, templates.Items.Cast<object>());
-            templates.SelectedIndex = 0;
+            // Selecting a template shows its settings; its period replaces the shown one without a
+            // warning.
+            templates.SelectedIndex = 1;
+            Assert.Empty(Ui.Answer(() => templates.SelectedIndex = 0));
             Assert.Equal("Иванов И. И.", constructor.textBoxConfirmPerson.Text);
             Assert.True(constructor.textBoxConfirmPost.Enabled);
-            Assert.Equal(3, constructor.numericUpDownBegin.Value);
+            Assert.Equal(new decimal[] { 12, 20 }, new[] { constructor.numericUpDownBegin.Value, constructor.numericUpDownEnd.Value });
             // Saving under an existing name asks first, and the saved template stays selected.
             constructor.textBoxSubtitle.Text = "исправленный";
             var messages = Ui.Answer(() => Ui.Click(constructor, "buttonSave_Click"), Ui.Reply(DialogResult.Yes), Ui.Reply(DialogResult.OK));
