@@ -93,8 +93,8 @@ namespace ContractorsControl
             public bool ContractorsInColls;
             public bool Note;
             /// <summary>
-            /// Day of the month, from 1 to 31. When a template is selected, the value is fitted to
-            /// the current month's range.
+            /// Day of the month, from 1 to 31. When a template is selected or its report is made,
+            /// the value is fitted to the current month's range.
             /// </summary>
             public int PeriodBegin;
             public int PeriodEnd;
@@ -956,13 +956,14 @@ namespace ContractorsControl
             radioButtonDate.Checked = !radioButtonContractor.Checked;
             checkBoxNote.Checked = currentTemplate.Note;
             // The stored day range is fitted to the current month's limits. A begin not above
-            // Minimum becomes Minimum, and an end not below Maximum becomes Maximum. For example,
-            // a stored end of 31 in a 30-day month shows as 30. End goes to Maximum first, so
+            // Minimum becomes Minimum, a begin above Maximum becomes Maximum, and an end not
+            // below Maximum becomes Maximum. For example, a stored end of 31 in a 30-day month
+            // shows as 30, and a stored begin of 30 in February as 28. End goes to Maximum first, so
             // the new begin is never checked against the previous template's end.
             numericUpDownEnd.Value = numericUpDownEnd.Maximum;
             if ( numericUpDownBegin.Minimum < currentTemplate.PeriodBegin )
             {
-                numericUpDownBegin.Value = currentTemplate.PeriodBegin;
+                numericUpDownBegin.Value = Math.Min( currentTemplate.PeriodBegin, numericUpDownBegin.Maximum );
             }
             else
             {

@@ -383,6 +383,10 @@ namespace ContractorsControl {
 		/// <param name="sw">выходной поток</param>
 		/// <param name="template">шаблон</param>
 		private void CreateWorksheet(StreamWriter sw, FormReportConstructor.Template template) {
+			// приведение периода сохранённого шаблона к числу дней месяца плана
+			int days_count = ((FormMain.Month)frmMain.Monthes[frmMain.FileMonth]).DaysCount;
+			template.PeriodBegin = Math.Min(template.PeriodBegin, days_count);
+			template.PeriodEnd = Math.Min(template.PeriodEnd, days_count);
 			// открытие рабочего листа
 			sw.WriteLine(String.Format("<Worksheet ss:Name=\"{0}\">", SecurityElement.Escape(template.Name)));
 			// открытие раздела определения именованных диапазонов

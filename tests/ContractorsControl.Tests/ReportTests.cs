@@ -193,5 +193,29 @@ namespace ContractorsControl.Tests
             Assert.NotNull(Row(sheets[0], "ВСЕГО"));
             Assert.Null(Row(sheets[1], "ВСЕГО"));
         }
+
+        [Fact]
+        public void TemplatesSavedInALongerMonthAreFittedToThePlansMonth()
+        {
+            // Saved in December 2026 (31 days): the whole month and days 30-31.
+            Ui.Open(main, 2026, 11, Ui.Work(0, 0, "Насосная", 31, "3=2", ""));
+            FormReportConstructor constructor = OpenConstructor();
+            constructor.textBoxName.Text = "Месяц";
+            Ui.Answer(() => Ui.Click(constructor, "buttonSave_Click"), Ui.Reply(DialogResult.OK));
+            constructor.textBoxName.Text = "Конец";
+            constructor.numericUpDownBegin.Value = 30;
+            Ui.Answer(() => Ui.Click(constructor, "buttonSave_Click"), Ui.Reply(DialogResult.OK));
+
+            Ui.Open(main, 2027, 1, Ui.Work(0, 0, "Насосная", 28, "3=2", "28=4"));
+            constructor = OpenConstructor();
+            ComboBox templates = (ComboBox)Ui.Get(constructor, "comboBoxTemplate");
+            templates.SelectedIndex = 1;
+            Assert.Equal(new decimal[] { 28, 28 }, new[] { constructor.numericUpDownBegin.Value, constructor.numericUpDownEnd.Value });
+            XmlDocument doc = Report(constructor, 0);
+            XmlNode sheet = doc.DocumentElement.SelectSingleNode("s:Worksheet", Ns(doc));
+            Assert.NotNull(Row(sheet, "на Февраль 2027 г."));
+            Assert.Equal(new[] { "Насосная", "С", "3", "2", "", "прим. Насосная" }, Row(sheet, "Насосная"));
+            Assert.Equal(new[] { "28", "", "4" }, Row(sheet, "28"));
+        }
     }
 }
