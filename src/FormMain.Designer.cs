@@ -1258,13 +1258,13 @@ namespace ContractorsControl
             // 
             this.openFileDialogMain.DefaultExt = "*.ccd";
             this.openFileDialogMain.Filter = "Contractors Control Data files (*.ccd)|*.ccd|XML files (*.xml)|*.xml|All files (" +
-                "*.*)|*.*\"";
+                "*.*)|*.*";
             // 
             // saveFileDialogMain
             // 
             this.saveFileDialogMain.DefaultExt = "*.ccd";
             this.saveFileDialogMain.Filter = "Contractors Control Data files (*.ccd)|*.ccd|XML files (*.xml)|*.xml|All files (" +
-                "*.*)|*.*\"";
+                "*.*)|*.*";
             // 
             // groupBoxTree
             // 

@@ -792,6 +792,10 @@ namespace ContractorsControl
         /// </summary>
         private void PrepareContextMenu()
         {
+            // A marked node that has left the tree (deleted, cleared or replaced by another plan)
+            // can't be pasted.
+            if ((SourceNode != null) && (SourceNode.TreeView == null))
+                SourceNode = null;
             if ((treeViewTree.SelectedNode.NodeFont != null) && (treeViewTree.SelectedNode.NodeFont.Bold))
                 ToolStripMenuItemClear.Enabled = true;
             else
@@ -909,7 +913,9 @@ namespace ContractorsControl
         {
             if (MessageBox.Show(string.Format("Вы действительно желаете безвозвратно удалить работу \"{0}\"", treeViewTree.SelectedNode.Text), "Учёт подрядчиков", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                treeViewTree.SelectedNode.Parent.Nodes.Remove(treeViewTree.SelectedNode);
+                TreeNode parentnode = treeViewTree.SelectedNode.Parent;
+                parentnode.Nodes.Remove(treeViewTree.SelectedNode);
+                CheckParentToUnbold(parentnode);
                 treeViewTree.SelectedNode = treeViewTree.Nodes[0];
             }
         }
@@ -987,6 +993,9 @@ namespace ContractorsControl
                     TreeNode target = treeViewTree.SelectedNode;
                     if (target.Level == 2)
                         target = target.Nodes[SourceNode.Index];
+                    // Вставка расстановки на её же место ничего не меняет.
+                    if (target == SourceNode)
+                        return;
                     // перемещение расстановки
                     for (int i = 0; i < ((ArrayList)SourceNode.Tag).Count; i++)
                     {
@@ -999,6 +1008,10 @@ namespace ContractorsControl
                         target.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                         target.Parent.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                         target.Parent.Parent.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                    }
+                    else
+                    {
+                        CheckToUnbold(target);
                     }
                     // The source now holds only zeros, so its mark is dropped and it shows as
                     // plain, and so do its work, department and enterprise if nothing else holds
@@ -1118,6 +1131,10 @@ namespace ContractorsControl
                                 treeViewTree.SelectedNode.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                                 treeViewTree.SelectedNode.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                                 treeViewTree.SelectedNode.Parent.Parent.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                            }
+                            else
+                            {
+                                CheckToUnbold(treeViewTree.SelectedNode.Nodes[k]);
                             }
                         }
                         break;

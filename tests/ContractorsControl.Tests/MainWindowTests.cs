@@ -217,9 +217,14 @@ namespace ContractorsControl.Tests
             var messages = Ui.Answer(() => Key("treeViewTree_KeyUp", tree, Keys.Delete), Ui.Reply(DialogResult.No));
             Assert.Equal("Вы действительно желаете безвозвратно удалить работу \"Котельная\"", messages.Single());
             Assert.Same(boiler, tree.Nodes[0].Nodes[1].Nodes[0]);
+            // A deleted work that was cut can't be pasted any more.
+            Ui.Click(main, "ToolStripMenuItemCut_Click");
             Ui.Answer(() => Ui.Click(main, "ToolStripMenuItemDelete_Click"), Ui.Reply(DialogResult.Yes));
             Assert.Empty(tree.Nodes[0].Nodes[1].Nodes);
             Assert.Same(tree.Nodes[0], tree.SelectedNode);
+            tree.SelectedNode = pump;
+            Ui.Call(main, "PrepareContextMenu");
+            Assert.False(((ToolStripMenuItem)Ui.Get(main, "ToolStripMenuItemPaste")).Enabled);
         }
 
         [Fact]
@@ -266,6 +271,12 @@ namespace ContractorsControl.Tests
             Assert.Equal("2", Days(boiler.Nodes[0])[0].ToString());
             Assert.Equal("0", Days(pump.Nodes[0])[0].ToString());
             Assert.False(Bold(pump.Nodes[0]));
+            // A cut list pasted back onto itself keeps its values.
+            tree.SelectedNode = pump.Nodes[1];
+            Ui.Click(main, "ToolStripMenuItemCut_Click");
+            Ui.Click(main, "ToolStripMenuItemPaste_Click");
+            Assert.Equal("5", Days(pump.Nodes[1])[1].ToString());
+            Assert.True(Bold(pump.Nodes[1]) && Bold(pump));
         }
 
         void Drop(TreeNode node, TreeNode target, DragDropEffects effect)
