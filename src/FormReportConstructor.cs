@@ -908,7 +908,9 @@ namespace ContractorsControl
             if ( MessageBox.Show( String.Format( "Вы действительно желаете безвозвратно удалить шаблон \"{0}\"", comboBoxTemplate.Text ), "Учёт подрядчиков", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) == DialogResult.Yes )
             {
                 // The template to remove is found by the text in the combo, and the first match is
-                // taken. The same index is then removed from both lists to keep them aligned.
+                // taken. The same index is then removed from both lists to keep them aligned. With
+                // no match nothing is removed, and the file stays as it is.
+                int count = Templates.Count;
                 for ( int i = 0 ; i < Templates.Count ; i++ )
                 {
                     if ( ( (Template)Templates[i] ).Name == comboBoxTemplate.Text )
@@ -917,6 +919,10 @@ namespace ContractorsControl
                         comboBoxTemplate.Items.RemoveAt( i );
                         break;
                     }
+                }
+                if ( Templates.Count == count )
+                {
+                    return;
                 }
                 System.GC.Collect();
                 // The file is rewritten from whatever remains in Templates.
@@ -931,6 +937,7 @@ namespace ContractorsControl
             // this handler returns only after the selector closes.
             FormReportSelector frmReportSelector = new FormReportSelector( frmMain, this );
             frmReportSelector.ShowDialog();
+            frmReportSelector.Dispose();
         }
 
         private void buttonClose_Click( object sender, EventArgs e )
@@ -1143,9 +1150,10 @@ namespace ContractorsControl
                     // <template_2 ...>. The loader ignores these element names and keeps document
                     // order, so renumbering on each save changes nothing when read back. Name and
                     // subtitle are escaped with SecurityElement.Escape so that quotes, ampersands
-                    // and angle brackets keep the attributes well formed. Booleans are written
-                    // with ToString as "True"/"False".
-                    wr.WriteLine( string.Format( "<template_{0} name=\"{1}\" subtitle=\"{2}\" repair=\"{3}\" repairstrings=\"{4}\" contractorsincolls=\"{5}\" note=\"{6}\" periodbegin=\"{7}\" periodend=\"{8}\" flooding=\"{9}\" totalbywork=\"{10}\" totalbydepartments=\"{11}\" totalbyenterprises=\"{12}\" totalbytotal=\"{13}\" totalbycategories=\"{14}\">", i.ToString(), System.Security.SecurityElement.Escape( ( (Template)Templates[i] ).Name ), System.Security.SecurityElement.Escape( ( (Template)Templates[i] ).Subtitle ), ( (Template)Templates[i] ).Repair.ToString(), ( (Template)Templates[i] ).RepairStrings.ToString(), ( (Template)Templates[i] ).ContractorsInColls.ToString(), ( (Template)Templates[i] ).Note.ToString(), ( (Template)Templates[i] ).PeriodBegin.ToString(), ( (Template)Templates[i] ).PeriodEnd.ToString(), ( (Template)Templates[i] ).Flooding.ToString(), ( (Template)Templates[i] ).TotalByWork.ToString(), ( (Template)Templates[i] ).TotlaByDepartments.ToString(), ( (Template)Templates[i] ).TotlaByEnterprises.ToString(), ( (Template)Templates[i] ).TotlaByTotal.ToString(), ( (Template)Templates[i] ).TotlaByCategories.ToString() ) );
+                    // and angle brackets keep the attributes well formed; the subtitle's line
+                    // breaks are written as character references, so reading does not turn them
+                    // into spaces. Booleans are written with ToString as "True"/"False".
+                    wr.WriteLine( string.Format( "<template_{0} name=\"{1}\" subtitle=\"{2}\" repair=\"{3}\" repairstrings=\"{4}\" contractorsincolls=\"{5}\" note=\"{6}\" periodbegin=\"{7}\" periodend=\"{8}\" flooding=\"{9}\" totalbywork=\"{10}\" totalbydepartments=\"{11}\" totalbyenterprises=\"{12}\" totalbytotal=\"{13}\" totalbycategories=\"{14}\">", i.ToString(), System.Security.SecurityElement.Escape( ( (Template)Templates[i] ).Name ), System.Security.SecurityElement.Escape( ( (Template)Templates[i] ).Subtitle ).Replace( "\r", "&#13;" ).Replace( "\n", "&#10;" ), ( (Template)Templates[i] ).Repair.ToString(), ( (Template)Templates[i] ).RepairStrings.ToString(), ( (Template)Templates[i] ).ContractorsInColls.ToString(), ( (Template)Templates[i] ).Note.ToString(), ( (Template)Templates[i] ).PeriodBegin.ToString(), ( (Template)Templates[i] ).PeriodEnd.ToString(), ( (Template)Templates[i] ).Flooding.ToString(), ( (Template)Templates[i] ).TotalByWork.ToString(), ( (Template)Templates[i] ).TotlaByDepartments.ToString(), ( (Template)Templates[i] ).TotlaByEnterprises.ToString(), ( (Template)Templates[i] ).TotlaByTotal.ToString(), ( (Template)Templates[i] ).TotlaByCategories.ToString() ) );
                     // Visas that are off get no element. The loader reads a missing element as
                     // Include false.
                     if ( ( ( Person ) ( (Template)Templates[i] ).Vises[0] ).Include )
@@ -1167,17 +1175,17 @@ namespace ContractorsControl
             }
         }
         /// <summary>
-        /// Runs after either spinner changes. When Begin exceeds End, Begin is stepped down by one
-        /// after the warning. The step raises ValueChanged again, which re-runs this check until
-        /// Begin no longer exceeds End. Because End is at least Minimum, Begin minus one never
-        /// drops below Minimum. For example, End 10 with Begin raised to 11 returns Begin to 10.
+        /// Runs after either spinner changes. When Begin exceeds End, Begin steps back to End after
+        /// the one warning. Because End is at least Minimum, Begin never drops below Minimum. For
+        /// example, End 10 with Begin raised to 11 returns Begin to 10, and End lowered to 4 with
+        /// Begin at 20 sets Begin to 4.
         /// </summary>
         private void CheckPeriods()
         {
             if ( numericUpDownBegin.Value > numericUpDownEnd.Value )
             {
                 MessageBox.Show( "Дата начала периода не может быть больше даты конца периода.", "Учёт подрядчиков", MessageBoxButtons.OK, MessageBoxIcon.Warning );
-                numericUpDownBegin.Value--;
+                numericUpDownBegin.Value = numericUpDownEnd.Value;
             }
         }
     }

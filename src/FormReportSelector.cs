@@ -391,15 +391,16 @@ namespace ContractorsControl {
 			sw.WriteLine(String.Format("<Worksheet ss:Name=\"{0}\">", SecurityElement.Escape(template.Name)));
 			// открытие раздела определения именованных диапазонов
 			sw.WriteLine("<Names>");
-			// Print_Titles points at rows linecount and linecount + 1 of this sheet. The visa
-			// block adds rows above the table whenever approver 1 or 2 is included, so the
-			// reference moves down by 4.
-			int linecount = 5;
+			// Print_Titles points at rows linecount and linecount + 1 of this sheet: the table
+			// header follows an empty row, the title, subtitle and date rows and another empty
+			// row. The visa block adds three rows above them whenever approver 1 or 2 is
+			// included, so the reference moves down by 3.
+			int linecount = 6;
 			// дополнительные поля согласования
 			if(((FormReportConstructor.Person)template.Vises[1]).Include == true || ((FormReportConstructor.Person)template.Vises[2]).Include == true)
-				linecount = linecount + 4;
+				linecount = linecount + 3;
 			// диапазоны для печати заголовков
-			sw.WriteLine(String.Format("<NamedRange ss:Name=\"Print_Titles\" ss:RefersTo=\"={0}!R{1}:R{2}\"/>", SecurityElement.Escape(template.Name), linecount, linecount + 1));
+			sw.WriteLine(String.Format("<NamedRange ss:Name=\"Print_Titles\" ss:RefersTo=\"='{0}'!R{1}:R{2}\"/>", SecurityElement.Escape(template.Name.Replace("'", "''")), linecount, linecount + 1));
 			// закрытие раздела определения именованных диапазонов
 			sw.WriteLine("</Names>");
 			// открытие таблицы
@@ -415,7 +416,7 @@ namespace ContractorsControl {
 				column_count ++;
 			}
 			// ширина столбца «Число месяца» или «Подрядчик»
-			if((template.RepairStrings == true && template.ContractorsInColls == true && template.PeriodBegin < template.PeriodEnd) || (template.ContractorsInColls == false && frmMain.Contractors.Count > 1)) {
+			if(template.RepairStrings == true && ((template.ContractorsInColls == true && template.PeriodBegin < template.PeriodEnd) || (template.ContractorsInColls == false && frmMain.Contractors.Count > 1))) {
 				sw.WriteLine("<Column ss:StyleID=\"column\" ss:Width=\"65\" />");
 				column_count ++;
 			}
@@ -587,7 +588,7 @@ namespace ContractorsControl {
 				} else
 					if(frmMain.Contractors.Count == 1) {
 						sw.WriteLine("<Cell ss:StyleID=\"header\">");
-						sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.Contractors[0].ToString()));
+						sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.Contractors[0].ToString())));
 						sw.WriteLine("</Cell>");
 					}
 			} else {
@@ -654,11 +655,11 @@ namespace ContractorsControl {
 				if(frmMain.Contractors.Count > 1) {
 					sw.WriteLine("<Row ss:Height=\"60\">");
 					sw.WriteLine(String.Format("<Cell ss:Index=\"{0}\" ss:StyleID=\"header\">", (int)(contractor_index + 1)));
-					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.Contractors[0].ToString()));
+					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.Contractors[0].ToString())));
 					sw.WriteLine("</Cell>");
 					for(int i = 1; i < frmMain.Contractors.Count; i ++) {
 						sw.WriteLine("<Cell ss:StyleID=\"header\">");
-						sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.Contractors[i].ToString()));
+						sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.Contractors[i].ToString())));
 						sw.WriteLine("</Cell>");
 					}
 					sw.WriteLine("</Row>");
@@ -713,7 +714,7 @@ namespace ContractorsControl {
 						// строка предприятия 
 						sw.WriteLine("<Row>");
 						sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"enterprise_grey\">", (int)(column_count - 1)));
-						sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Text));
+						sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Text)));
 						sw.WriteLine("</Cell>");
 						sw.WriteLine("</Row>");
 						row_count ++;
@@ -723,7 +724,7 @@ namespace ContractorsControl {
 							if(IncludeDepartment(i, j, template.PeriodBegin, template.PeriodEnd) == true) {
 								sw.WriteLine("<Row>");
 								sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"department\">", (int)(column_count - 1)));
-								sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Text));
+								sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Text)));
 								sw.WriteLine("</Cell>");
 								sw.WriteLine("</Row>");
 								row_count ++;
@@ -750,7 +751,7 @@ namespace ContractorsControl {
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
 													sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
-													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.RepairsLabels[work.Repair].ToString()));
+													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
 												// The break at the end writes only the first day
@@ -817,7 +818,7 @@ namespace ContractorsControl {
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
 													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
-													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.RepairsLabels[work.Repair].ToString()));
+													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
 												bool first_day = true;
@@ -924,7 +925,7 @@ namespace ContractorsControl {
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
 													sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
-													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.RepairsLabels[work.Repair].ToString()));
+													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
 												for(int l = 0; l < frmMain.Contractors.Count; l ++)
@@ -935,7 +936,7 @@ namespace ContractorsControl {
 														// the header for that column.
 														if(template.RepairStrings == true && frmMain.Contractors.Count > 1) {
 															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
-															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text));
+															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text)));
 															sw.WriteLine("</Cell>");
 														}
 														ArrayList column_content = (ArrayList)frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Tag;
@@ -986,7 +987,7 @@ namespace ContractorsControl {
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
 													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", (int)(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
-													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.RepairsLabels[work.Repair].ToString()));
+													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
 												bool first_contractor = true;
@@ -995,7 +996,7 @@ namespace ContractorsControl {
 														if(first_contractor == true) {
 															if(template.RepairStrings == true && frmMain.Contractors.Count > 1) {
 																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
-																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text));
+																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text)));
 																sw.WriteLine("</Cell>");
 															}
 															ArrayList column_content = (ArrayList)frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Tag;
@@ -1043,7 +1044,7 @@ namespace ContractorsControl {
 																weekend = "";
 															if(template.RepairStrings == true && frmMain.Contractors.Count > 1) {
 																sw.WriteLine(String.Format("<Cell ss:Index=\"{0}\" ss:StyleID=\"center_center\">", contractor_index.ToString()));
-																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text));
+																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text)));
 																sw.WriteLine("</Cell>");
 																if(column_content[template.PeriodBegin - 1].ToString() == "0")
 																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"center_center{0}\">", weekend));
@@ -1231,7 +1232,7 @@ namespace ContractorsControl {
 							for(int i = 0; i < frmMain.Contractors.Count; i ++) {
 								sw.WriteLine("<Row>");
 								sw.WriteLine("<Cell ss:StyleID=\"total\">");
-								sw.WriteLine(String.Format("<Data ss:Type=\"String\">ИТОГО {0}</Data>", frmMain.Contractors[i].ToString()));
+								sw.WriteLine(String.Format("<Data ss:Type=\"String\">ИТОГО {0}</Data>", SecurityElement.Escape(frmMain.Contractors[i].ToString())));
 								sw.WriteLine("</Cell>");
 								if(template.Repair == true)
 									sw.WriteLine("<Cell ss:StyleID=\"header_grey\" />");

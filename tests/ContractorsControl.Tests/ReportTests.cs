@@ -132,6 +132,10 @@ namespace ContractorsControl.Tests
             messages = Ui.Answer(() => constructor.numericUpDownBegin.Value = 11, Ui.Reply(DialogResult.OK));
             Assert.Equal("Дата начала периода не может быть больше даты конца периода.", messages.Single());
             Assert.Equal(10, constructor.numericUpDownBegin.Value);
+            // An end lowered far below the begin gives one warning, and the begin goes to the end.
+            messages = Ui.Answer(() => constructor.numericUpDownEnd.Value = 4, Ui.Reply(DialogResult.OK));
+            Assert.Single(messages);
+            Assert.Equal(4, constructor.numericUpDownBegin.Value);
         }
 
         [Fact]
@@ -150,11 +154,17 @@ namespace ContractorsControl.Tests
             // Typed texts with quotes, ampersands and angle brackets keep the workbook well-formed.
             main.treeViewTree.SelectedNode = main.treeViewTree.Nodes[0].Nodes[0].Nodes[0];
             ((TextBox)Ui.Get(main, "textBoxNote")).Text = "<срочно> & \"днём\"";
+            main.treeViewTree.Nodes[0].Text = "Завод <1> & Ко";
+            main.Contractors[1] = "Подрядчик & 2";
             FormReportConstructor constructor = OpenConstructor();
             constructor.textBoxName.Text = "Расстановка & <план>";
             XmlDocument doc = Report(constructor);
             XmlNode sheet = doc.DocumentElement.SelectSingleNode("s:Worksheet", Ns(doc));
             Assert.Equal("Расстановка & <план>", sheet.Attributes["ss:Name"].Value);
+            // A sheet name with spaces is quoted in the reference.
+            Assert.Equal("='Расстановка & <план>'!R6:R7", sheet.SelectSingleNode("s:Names/s:NamedRange", Ns(doc)).Attributes["ss:RefersTo"].Value);
+            Assert.NotNull(Row(sheet, "Завод <1> & Ко"));
+            Assert.Contains("Подрядчик & 2", sheet.InnerText);
             // name, repair, day, contractor 1, contractor 2, note
             Assert.Equal(new[] { "Насосная", "С", "3", "2", "", "<срочно> & \"днём\"" }, Row(sheet, "Насосная"));
             Assert.Equal(new[] { "5", "", "4" }, Row(sheet, "5"));
@@ -176,6 +186,11 @@ namespace ContractorsControl.Tests
             // name, repair, contractor, days 3 to 6, note
             Assert.Equal(new[] { "Котельная", "С", "Подрядчик 1", "", "", "1", "7", "прим. Котельная" }, Row(sheet, "Котельная"));
             Assert.Equal(new[] { "Подрядчик 2", "", "", "4", "" }, Row(sheet, "Подрядчик 2"));
+            // Without the contractor column the table is one column narrower.
+            constructor.checkBoxRepairStrings.Checked = false;
+            doc = Report(constructor);
+            sheet = doc.DocumentElement.SelectSingleNode("s:Worksheet", Ns(doc));
+            Assert.Equal(Row(sheet, "Котельная").Length, sheet.SelectNodes("s:Table/s:Column", Ns(doc)).Count);
         }
 
         [Fact]
