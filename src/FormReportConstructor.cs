@@ -100,10 +100,10 @@ namespace ContractorsControl
             public int PeriodEnd;
             public bool Flooding;
             public bool TotalByWork;
-            public bool TotlaByDepartments;
-            public bool TotlaByEnterprises;
-            public bool TotlaByTotal;
-            public bool TotlaByCategories;
+            public bool TotalByDepartments;
+            public bool TotalByEnterprises;
+            public bool TotalByTotal;
+            public bool TotalByCategories;
             /// <summary>
             /// Always three Person values, in the order sign, confirm, adjust.
             /// </summary>
@@ -779,10 +779,10 @@ namespace ContractorsControl
                                     item.PeriodEnd = Convert.ToInt32( subnode.Attributes["periodend"].Value );
                                     item.Flooding = Convert.ToBoolean( subnode.Attributes["flooding"].Value );
                                     item.TotalByWork = Convert.ToBoolean( subnode.Attributes["totalbywork"].Value );
-                                    item.TotlaByDepartments = Convert.ToBoolean( subnode.Attributes["totalbydepartments"].Value );
-                                    item.TotlaByEnterprises = Convert.ToBoolean( subnode.Attributes["totalbyenterprises"].Value );
-                                    item.TotlaByTotal = Convert.ToBoolean( subnode.Attributes["totalbytotal"].Value );
-                                    item.TotlaByCategories = Convert.ToBoolean( subnode.Attributes["totalbycategories"].Value );
+                                    item.TotalByDepartments = Convert.ToBoolean( subnode.Attributes["totalbydepartments"].Value );
+                                    item.TotalByEnterprises = Convert.ToBoolean( subnode.Attributes["totalbyenterprises"].Value );
+                                    item.TotalByTotal = Convert.ToBoolean( subnode.Attributes["totalbytotal"].Value );
+                                    item.TotalByCategories = Convert.ToBoolean( subnode.Attributes["totalbycategories"].Value );
                                     // Vises always has three slots: 0 sign, 1 confirm, 2 adjust. A
                                     // default Person has Include false, so a visa with no element
                                     // in the file stays off.
@@ -986,10 +986,10 @@ namespace ContractorsControl
             }
             checkBoxFlooding.Checked = currentTemplate.Flooding;
             checkBoxSum.Checked = currentTemplate.TotalByWork;
-            checkBoxDepartments.Checked = currentTemplate.TotlaByDepartments;
-            checkBoxEnterprises.Checked = currentTemplate.TotlaByEnterprises;
-            checkBoxTotal.Checked = currentTemplate.TotlaByTotal;
-            checkBoxCategories.Checked = currentTemplate.TotlaByCategories;
+            checkBoxDepartments.Checked = currentTemplate.TotalByDepartments;
+            checkBoxEnterprises.Checked = currentTemplate.TotalByEnterprises;
+            checkBoxTotal.Checked = currentTemplate.TotalByTotal;
+            checkBoxCategories.Checked = currentTemplate.TotalByCategories;
             // Vises[0] is the signer. Setting the check box raises CheckedChanged, which enables
             // or disables the matching text boxes. When the visa is off, its text is blanked.
             if ( ( ( Person ) currentTemplate.Vises[0] ).Include )
@@ -1082,10 +1082,10 @@ namespace ContractorsControl
             template.PeriodEnd = Convert.ToInt32( numericUpDownEnd.Value );
             template.Flooding = checkBoxFlooding.Checked;
             template.TotalByWork = checkBoxSum.Checked;
-            template.TotlaByDepartments = checkBoxDepartments.Checked;
-            template.TotlaByEnterprises = checkBoxEnterprises.Checked;
-            template.TotlaByTotal = checkBoxTotal.Checked;
-            template.TotlaByCategories = checkBoxCategories.Checked;
+            template.TotalByDepartments = checkBoxDepartments.Checked;
+            template.TotalByEnterprises = checkBoxEnterprises.Checked;
+            template.TotalByTotal = checkBoxTotal.Checked;
+            template.TotalByCategories = checkBoxCategories.Checked;
             // Visas are added in the order sign, confirm, adjust. The loader and SaveTemplates use
             // indexes 0, 1 and 2 in that same order. A visa that is off is stored with empty name
             // and post.
@@ -1153,7 +1153,7 @@ namespace ContractorsControl
                     // and angle brackets keep the attributes well formed; the subtitle's line
                     // breaks are written as character references, so reading does not turn them
                     // into spaces. Booleans are written with ToString as "True"/"False".
-                    wr.WriteLine( string.Format( "<template_{0} name=\"{1}\" subtitle=\"{2}\" repair=\"{3}\" repairstrings=\"{4}\" contractorsincolls=\"{5}\" note=\"{6}\" periodbegin=\"{7}\" periodend=\"{8}\" flooding=\"{9}\" totalbywork=\"{10}\" totalbydepartments=\"{11}\" totalbyenterprises=\"{12}\" totalbytotal=\"{13}\" totalbycategories=\"{14}\">", i.ToString(), System.Security.SecurityElement.Escape( ( (Template)Templates[i] ).Name ), System.Security.SecurityElement.Escape( ( (Template)Templates[i] ).Subtitle ).Replace( "\r", "&#13;" ).Replace( "\n", "&#10;" ), ( (Template)Templates[i] ).Repair.ToString(), ( (Template)Templates[i] ).RepairStrings.ToString(), ( (Template)Templates[i] ).ContractorsInColls.ToString(), ( (Template)Templates[i] ).Note.ToString(), ( (Template)Templates[i] ).PeriodBegin.ToString(), ( (Template)Templates[i] ).PeriodEnd.ToString(), ( (Template)Templates[i] ).Flooding.ToString(), ( (Template)Templates[i] ).TotalByWork.ToString(), ( (Template)Templates[i] ).TotlaByDepartments.ToString(), ( (Template)Templates[i] ).TotlaByEnterprises.ToString(), ( (Template)Templates[i] ).TotlaByTotal.ToString(), ( (Template)Templates[i] ).TotlaByCategories.ToString() ) );
+                    wr.WriteLine( string.Format( "<template_{0} name=\"{1}\" subtitle=\"{2}\" repair=\"{3}\" repairstrings=\"{4}\" contractorsincolls=\"{5}\" note=\"{6}\" periodbegin=\"{7}\" periodend=\"{8}\" flooding=\"{9}\" totalbywork=\"{10}\" totalbydepartments=\"{11}\" totalbyenterprises=\"{12}\" totalbytotal=\"{13}\" totalbycategories=\"{14}\">", i.ToString(), System.Security.SecurityElement.Escape( ( (Template)Templates[i] ).Name ), System.Security.SecurityElement.Escape( ( (Template)Templates[i] ).Subtitle ).Replace( "\r", "&#13;" ).Replace( "\n", "&#10;" ), ( (Template)Templates[i] ).Repair.ToString(), ( (Template)Templates[i] ).RepairStrings.ToString(), ( (Template)Templates[i] ).ContractorsInColls.ToString(), ( (Template)Templates[i] ).Note.ToString(), ( (Template)Templates[i] ).PeriodBegin.ToString(), ( (Template)Templates[i] ).PeriodEnd.ToString(), ( (Template)Templates[i] ).Flooding.ToString(), ( (Template)Templates[i] ).TotalByWork.ToString(), ( (Template)Templates[i] ).TotalByDepartments.ToString(), ( (Template)Templates[i] ).TotalByEnterprises.ToString(), ( (Template)Templates[i] ).TotalByTotal.ToString(), ( (Template)Templates[i] ).TotalByCategories.ToString() ) );
                     // Visas that are off get no element. The loader reads a missing element as
                     // Include false.
                     if ( ( ( Person ) ( (Template)Templates[i] ).Vises[0] ).Include )

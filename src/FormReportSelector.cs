@@ -1093,7 +1093,7 @@ namespace ContractorsControl {
 										}
 										colspan = "center";
 									}
-								if(template.TotlaByDepartments == true) {
+								if(template.TotalByDepartments == true) {
 									// From here on work_range_index holds the number of work rows
 									// in this department, not a position. Example: works start at
 									// row_count 12 and end before 17, so the subtotal uses
@@ -1141,7 +1141,7 @@ namespace ContractorsControl {
 									work_range.Add(work_range_index);
 								}
 							}
-						if(template.TotlaByEnterprises == true) {
+						if(template.TotalByEnterprises == true) {
 							sw.WriteLine("<Row>");
 							sw.WriteLine("<Cell ss:StyleID=\"enterprise_sum\">");
 							sw.WriteLine("<Data ss:Type=\"String\">Итого по предприятию</Data>");
@@ -1151,7 +1151,7 @@ namespace ContractorsControl {
 							if(template.RepairStrings == true && ((template.ContractorsInColls == true && template.PeriodBegin < template.PeriodEnd) || (template.ContractorsInColls == false && frmMain.Contractors.Count > 1)))
 								sw.WriteLine("<Cell ss:StyleID=\"enterprise\" />");
 							count = 1;
-							if(template.TotlaByDepartments == true)
+							if(template.TotalByDepartments == true)
 								count ++;
 							// The enterprise rows between department_range_index and here include
 							// each work row once and, when department totals are on, each
@@ -1189,7 +1189,7 @@ namespace ContractorsControl {
 							row_count ++;
 						}
 					}
-				if(template.TotlaByCategories == true) {
+				if(template.TotalByCategories == true) {
 					if(template.ContractorsInColls == true) {
 						if(template.PeriodBegin < template.PeriodEnd) {
 							for(int i = template.PeriodBegin; i <= template.PeriodEnd; i ++) {
@@ -1263,7 +1263,7 @@ namespace ContractorsControl {
 						}
 				}
 				// строка «ВСЕГО» - по флажку «По всем структурным единицам»
-				if(template.TotlaByTotal == true) {
+				if(template.TotalByTotal == true) {
 					sw.WriteLine("<Row>");
 					sw.WriteLine("<Cell ss:StyleID=\"total\">");
 					sw.WriteLine("<Data ss:Type=\"String\">ВСЕГО</Data>");
@@ -1273,11 +1273,11 @@ namespace ContractorsControl {
 					if(template.RepairStrings == true && ((template.ContractorsInColls == true && template.PeriodBegin < template.PeriodEnd) || (template.ContractorsInColls == false && frmMain.Contractors.Count > 1)))
 						sw.WriteLine("<Cell ss:StyleID=\"header_grey\" />");
 					count = 1;
-					if(template.TotlaByDepartments == true)
+					if(template.TotalByDepartments == true)
 						count ++;
-					if(template.TotlaByEnterprises == true)
+					if(template.TotalByEnterprises == true)
 						count ++;
-					if(template.TotlaByCategories == true)
+					if(template.TotalByCategories == true)
 						count ++;
 					// The range from enterprise_range_index covers every body row: enterprise headers,
 					// works, department subtotals, enterprise subtotals and category totals. Each
