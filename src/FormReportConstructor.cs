@@ -696,7 +696,7 @@ namespace ContractorsControl
             this.Name = "FormReportConstructor";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Учёт подрядчиков: Конструктор отчётов";
-            this.Load += new System.EventHandler( this.FormReportManager_Load );
+            this.Load += new System.EventHandler( this.FormReportConstructor_Load );
             this.tabControlReport.ResumeLayout( false );
             this.tabPageTitle.ResumeLayout( false );
             this.tabPageTitle.PerformLayout();
@@ -731,7 +731,7 @@ namespace ContractorsControl
             frmMain = frmmain;
             Templates = new ArrayList();
         }
-        private void FormReportManager_Load( object sender, EventArgs e )
+        private void FormReportConstructor_Load( object sender, EventArgs e )
         {
             // The day range follows the month selected in the main form: both spinners get its day
             // count as Maximum, Begin starts at 1 and End at the last day. For a 30-day month the
