@@ -453,42 +453,42 @@ namespace ContractorsControl {
 					// column_count / 2 cells and the right block gets the rest. Example: 9 columns
 					// give MergeAcross 3 (4 cells) on the left and 4 (5 cells) on the right, 9 in
 					// total. With fewer than 2 columns the left value would be negative.
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", ((int)(column_count / 2 - 1))));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", column_count / 2 - 1));
 					sw.WriteLine("<Data ss:Type=\"String\">СОГЛАСОВАНО:</Data>");
 					sw.WriteLine("</Cell>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count / 2 + column_count % 2 - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", column_count / 2 + column_count % 2 - 1));
 					sw.WriteLine("<Data ss:Type=\"String\">УТВЕРЖДАЮ:</Data>");
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", column_count / 2 - 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[2]).Post)));
 					sw.WriteLine("</Cell>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count / 2 + column_count % 2 - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", column_count / 2 + column_count % 2 - 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[1]).Post)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", column_count / 2 - 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[2]).Name)));
 					sw.WriteLine("</Cell>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count / 2 + column_count % 2 - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", column_count / 2 + column_count % 2 - 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[1]).Name)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 				} else {
 					sw.WriteLine("<Row>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", column_count - 1));
 					sw.WriteLine("<Data ss:Type=\"String\">УТВЕРЖДАЮ:</Data>");
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", column_count - 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[1]).Post)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", column_count - 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[1]).Name)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
@@ -496,17 +496,17 @@ namespace ContractorsControl {
 			} else
 				if(((FormReportConstructor.Person)template.Vises[2]).Include == true) {
 					sw.WriteLine("<Row>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 + column_count % 2 - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", column_count / 2 + column_count % 2 - 1));
 					sw.WriteLine("<Data ss:Type=\"String\">СОГЛАСОВАНО:</Data>");
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 + column_count % 2 - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", column_count / 2 + column_count % 2 - 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[2]).Post)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
 					sw.WriteLine("<Row>");
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", (int)(column_count / 2 + column_count % 2 - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_left\">", column_count / 2 + column_count % 2 - 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">____________________ {0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[2]).Name)));
 					sw.WriteLine("</Cell>");
 					sw.WriteLine("</Row>");
@@ -582,7 +582,7 @@ namespace ContractorsControl {
 			}
 			if(template.ContractorsInColls == true) {
 				if(frmMain.Contractors.Count > 1) {
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"header\">", (int)(frmMain.Contractors.Count - 1)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"header\">", frmMain.Contractors.Count - 1));
 					sw.WriteLine("<Data ss:Type=\"String\">Подрядчик</Data>");
 					sw.WriteLine("</Cell>");
 				} else
@@ -595,7 +595,7 @@ namespace ContractorsControl {
 				if(template.PeriodBegin < template.PeriodEnd) {
 					// MergeAcross counts the extra cells. Example: days 3–7 give 4, which covers 5
 					// columns.
-					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"header\">", (int)(template.PeriodEnd - template.PeriodBegin)));
+					sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"header\">", template.PeriodEnd - template.PeriodBegin));
 					sw.WriteLine("<Data ss:Type=\"String\">Число месяца</Data>");
 				} else {
 					sw.WriteLine("<Cell ss:StyleID=\"header\">");
@@ -654,7 +654,7 @@ namespace ContractorsControl {
 			if(template.ContractorsInColls == true) {
 				if(frmMain.Contractors.Count > 1) {
 					sw.WriteLine("<Row ss:Height=\"60\">");
-					sw.WriteLine(String.Format("<Cell ss:Index=\"{0}\" ss:StyleID=\"header\">", (int)(contractor_index + 1)));
+					sw.WriteLine(String.Format("<Cell ss:Index=\"{0}\" ss:StyleID=\"header\">", contractor_index + 1));
 					sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.Contractors[0].ToString())));
 					sw.WriteLine("</Cell>");
 					for(int i = 1; i < frmMain.Contractors.Count; i ++) {
@@ -713,7 +713,7 @@ namespace ContractorsControl {
 						int department_range_index = row_count;
 						// строка предприятия 
 						sw.WriteLine("<Row>");
-						sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"enterprise_grey\">", (int)(column_count - 1)));
+						sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"enterprise_grey\">", column_count - 1));
 						sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Text)));
 						sw.WriteLine("</Cell>");
 						sw.WriteLine("</Row>");
@@ -723,7 +723,7 @@ namespace ContractorsControl {
 						for(int j = 0; j < frmMain.treeViewTree.Nodes[i].Nodes.Count; j ++)
 							if(IncludeDepartment(i, j, template.PeriodBegin, template.PeriodEnd) == true) {
 								sw.WriteLine("<Row>");
-								sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"department\">", (int)(column_count - 1)));
+								sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"department\">", column_count - 1));
 								sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Text)));
 								sw.WriteLine("</Cell>");
 								sw.WriteLine("</Row>");
@@ -813,11 +813,11 @@ namespace ContractorsControl {
 												// The name cell spans as many rows as
 												// IncludeDaysCount returns: the loop below writes
 												// one row for each day that has data.
-												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
+												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
 												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
-													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
+													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
 													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
@@ -853,12 +853,12 @@ namespace ContractorsControl {
 																// The merged total sums the block from this row down
 																// through the rows below it. Example: 3 day rows and
 																// 4 contractors give SUM(R[2]C[-4]:RC[-1]).
-																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\" ss:Formula=\"=SUM(R[{0}]C[-{2}]:RC[-1])\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan, frmMain.Contractors.Count));
+																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\" ss:Formula=\"=SUM(R[{0}]C[-{2}]:RC[-1])\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan, frmMain.Contractors.Count));
 																sw.WriteLine("<Data ss:Type=\"Number\" />");
 																sw.WriteLine("</Cell>");
 															}
 															if(template.Note == true) {
-																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", (int)(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
+																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
 																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 																sw.WriteLine("</Cell>");
 															}
@@ -982,11 +982,11 @@ namespace ContractorsControl {
 												// The merge height equals the number of contractors
 												// with data, which is the number of rows the loop
 												// below writes.
-												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", (int)(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
+												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
 												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
-													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", (int)(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
+													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
 													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
@@ -1019,12 +1019,12 @@ namespace ContractorsControl {
 																sw.WriteLine("</Cell>");
 															}
 															if(template.TotalByWork == true) {
-																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\" ss:Formula=\"=SUM(R[{0}]C[-{2}]:RC[-1])\">", (int)(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan, (template.PeriodEnd - template.PeriodBegin + 1)));
+																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\" ss:Formula=\"=SUM(R[{0}]C[-{2}]:RC[-1])\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan, (template.PeriodEnd - template.PeriodBegin + 1)));
 																sw.WriteLine("<Data ss:Type=\"Number\" />");
 																sw.WriteLine("</Cell>");
 															}
 															if(template.Note == true) {
-																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", (int)(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1), colspan));
+																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
 																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 																sw.WriteLine("</Cell>");
 															}
@@ -1324,7 +1324,7 @@ namespace ContractorsControl {
 				// Three cells come before this one (the post and two empty cells), so merging
 				// column_count - 4 more makes the name reach the last column. Example: 9 columns
 				// give 3 + 1 + 5 = 9. This needs at least 4 columns.
-				sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", (int)(column_count - 4)));
+				sw.WriteLine(String.Format("<Cell ss:MergeAcross=\"{0}\" ss:StyleID=\"signature_right\">", column_count - 4));
 				sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(((FormReportConstructor.Person)template.Vises[0]).Name)));
 				sw.WriteLine("</Cell>");
 				sw.WriteLine("</Row>");
