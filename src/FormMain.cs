@@ -1054,10 +1054,9 @@ namespace ContractorsControl
                 {
                     case 1:
                         // вставка работы в отделе
-                        TreeNode node1 = new TreeNode();
                         // The tree clone gets a new Work value and new day lists, so later edits
                         // to the copy never change the source.
-                        node1 = (TreeNode)SourceNode.Clone();
+                        TreeNode node1 = (TreeNode)SourceNode.Clone();
                         Work work1 = new Work();
                         work1.Repair = ((Work)SourceNode.Tag).Repair;
                         work1.Note = ((Work)SourceNode.Tag).Note;
@@ -1089,8 +1088,7 @@ namespace ContractorsControl
                         if (SourceNode.Level == 2)
                         {
                             // вставка копии работы перед выбранной работой
-                            TreeNode node2 = new TreeNode();
-                            node2 = (TreeNode)SourceNode.Clone();
+                            TreeNode node2 = (TreeNode)SourceNode.Clone();
                             Work work2 = new Work();
                             work2.Repair = ((Work)SourceNode.Tag).Repair;
                             work2.Note = ((Work)SourceNode.Tag).Note;
@@ -1723,10 +1721,9 @@ namespace ContractorsControl
                 }
                 else if (e.Effect == DragDropEffects.Copy)
                 {
-                    TreeNode node = new TreeNode();
                     // The clone gets new day lists, so the copy and the original don't share
                     // values.
-                    node = (TreeNode)movenode.Clone();
+                    TreeNode node = (TreeNode)movenode.Clone();
                     Work work = new Work();
                     work.Repair = ((Work)movenode.Tag).Repair;
                     work.Note = ((Work)movenode.Tag).Note;
