@@ -257,7 +257,7 @@ namespace ContractorsControl
                 }
                 // Hides the rest up to the 42nd cell. With startday 6 and 31 days the last day
                 // lands in cell 36.
-                for (int i = startday + daycount; i < 42; i++)
+                for (int i = startday + daycount; i < TextBoxes.Count; i++)
                 {
                     Label currentlabel = (Label)Labels[i];
                     currentlabel.Visible = false;
