@@ -155,45 +155,45 @@ namespace ContractorsControl
                                 // skeleton tree, so the configuration file must keep the same
                                 // order as when the plan was saved.
                                 TreeNode parentnode = treeViewTree.Nodes[Convert.ToInt32(node.Attributes["enterprise"].Value)];
-                                TreeNode node1 = parentnode.Nodes[Convert.ToInt32(node.Attributes["department"].Value)];
-                                TreeNode node2 = new TreeNode(node.Attributes["name"].Value);
+                                TreeNode departmentnode = parentnode.Nodes[Convert.ToInt32(node.Attributes["department"].Value)];
+                                TreeNode worknode = new TreeNode(node.Attributes["name"].Value);
                                 Work work = new Work();
                                 work.Repair = Convert.ToInt32(node.Attributes["repair"].Value);
                                 work.Note = node.Attributes["note"].Value;
-                                node2.Tag = work;
+                                worknode.Tag = work;
                                 int i = 0;
                                 bool bold = false;
                                 // Child elements are read by position, not by name, so the i-th
                                 // contractor element is shown under Contractors[i]. A file with
                                 // more contractors than the configuration lists fails here.
-                                foreach (XmlNode node3 in node.ChildNodes)
+                                foreach (XmlNode nodeContractor in node.ChildNodes)
                                 {
-                                    TreeNode node4 = new TreeNode(Contractors[i].ToString());
+                                    TreeNode contractornode = new TreeNode(Contractors[i].ToString());
                                     ArrayList arrangement = new ArrayList();
                                     bool check = false;
-                                    foreach (XmlNode node5 in node3.ChildNodes)
+                                    foreach (XmlNode nodeDay in nodeContractor.ChildNodes)
                                     {
                                         // Values are kept as the strings read from the file. A
                                         // work and its ancestors become bold if any day is not
                                         // "0", and bold is what marks a node as carrying data.
-                                        if (node5.Attributes["value"].Value != "0")
+                                        if (nodeDay.Attributes["value"].Value != "0")
                                             check = true;
-                                        arrangement.Add(node5.Attributes["value"].Value);
+                                        arrangement.Add(nodeDay.Attributes["value"].Value);
                                     }
-                                    node4.Tag = arrangement;
+                                    contractornode.Tag = arrangement;
                                     if (check)
                                     {
-                                        node4.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                                        contractornode.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                                         bold = true;
                                     }
-                                    node2.Nodes.Add(node4);
+                                    worknode.Nodes.Add(contractornode);
                                     i++;
                                 }
-                                node1.Nodes.Add(node2);
+                                departmentnode.Nodes.Add(worknode);
                                 if (bold)
                                 {
-                                    node2.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
-                                    node1.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                                    worknode.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
+                                    departmentnode.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                                     parentnode.NodeFont = new Font(treeViewTree.Font, FontStyle.Bold);
                                 }
                             }
@@ -268,9 +268,9 @@ namespace ContractorsControl
 
                 // корректировка заголовка окна
                 byte state = 0;
-                bool flag = true;
+                bool searching = true;
                 string name = "";
-                for (int i = (FileName.Length - 1); (flag && i >= 0); i--)
+                for (int i = (FileName.Length - 1); (searching && i >= 0); i--)
                 {
                     switch (state)
                     {
@@ -281,7 +281,7 @@ namespace ContractorsControl
                             if (FileName[i] == '\\')
                             {
                                 Text = string.Format("Учёт подрядчиков: {0}", name);
-                                flag = false;
+                                searching = false;
                             }
                             else
                             {
@@ -395,45 +395,45 @@ namespace ContractorsControl
         private void TextBoxMove(TextBox currenttextbox, KeyEventArgs e)
         {
             int currentindex = TextBoxes.IndexOf(currenttextbox);
-            bool state = true;
+            bool searching = true;
             switch (e.KeyCode)
             {
                 case Keys.Up:
-                    while (state)
+                    while (searching)
                     {
                         // Going up from the top row wraps to the same weekday in the bottom rows.
                         // Example: from cell 3, 3 - 7 = -4, which becomes 42 - 4 = 38.
                         currentindex = currentindex - 7;
                         if (currentindex < 0)
                             currentindex = TextBoxes.Count + currentindex;
-                        if (((TextBox)TextBoxes[currentindex]).Enabled) state = false;
+                        if (((TextBox)TextBoxes[currentindex]).Enabled) searching = false;
                     }
                     break;
                 case Keys.Down:
-                    while (state)
+                    while (searching)
                     {
                         currentindex = currentindex + 7;
                         if (currentindex >= TextBoxes.Count)
                             currentindex = currentindex - TextBoxes.Count;
-                        if (((TextBox)TextBoxes[currentindex]).Enabled) state = false;
+                        if (((TextBox)TextBoxes[currentindex]).Enabled) searching = false;
                     }
                     break;
                 case Keys.Left:
-                    while (state)
+                    while (searching)
                     {
                         currentindex = currentindex - 1;
                         if (currentindex < 0)
                             currentindex = TextBoxes.Count + currentindex;
-                        if (((TextBox)TextBoxes[currentindex]).Enabled) state = false;
+                        if (((TextBox)TextBoxes[currentindex]).Enabled) searching = false;
                     }
                     break;
                 case Keys.Right:
-                    while (state)
+                    while (searching)
                     {
                         currentindex = currentindex + 1;
                         if (currentindex >= TextBoxes.Count)
                             currentindex = currentindex - TextBoxes.Count;
-                        if (((TextBox)TextBoxes[currentindex]).Enabled) state = false;
+                        if (((TextBox)TextBoxes[currentindex]).Enabled) searching = false;
                     }
                     break;
             }
@@ -739,10 +739,10 @@ namespace ContractorsControl
             }
             else
             {
-                Work txtWork = (Work)work.Tag;
-                comboBoxRepair.SelectedIndex = txtWork.Repair;
+                Work currentwork = (Work)work.Tag;
+                comboBoxRepair.SelectedIndex = currentwork.Repair;
                 comboBoxRepair.Enabled = true;
-                textBoxNote.Text = txtWork.Note;
+                textBoxNote.Text = currentwork.Note;
                 textBoxNote.Enabled = true;
             }
             if ((work == null) || (treeViewTree.SelectedNode == work))
@@ -1226,13 +1226,13 @@ namespace ContractorsControl
                         case "enterprises":
                             treeViewTree.BeginUpdate();
                             treeViewTree.Nodes.Clear();
-                            foreach (XmlNode node1 in nodeChild.ChildNodes)
+                            foreach (XmlNode nodeEnterprise in nodeChild.ChildNodes)
                             {
-                                TreeNode parentnode = new TreeNode(node1.Attributes["name"].Value);
+                                TreeNode parentnode = new TreeNode(nodeEnterprise.Attributes["name"].Value);
                                 parentnode.Nodes.Clear();
-                                foreach (XmlNode node2 in node1.ChildNodes)
+                                foreach (XmlNode nodeDepartment in nodeEnterprise.ChildNodes)
                                 {
-                                    parentnode.Nodes.Add(node2.Attributes["name"].Value);
+                                    parentnode.Nodes.Add(nodeDepartment.Attributes["name"].Value);
                                 }
                                 treeViewTree.Nodes.Add(parentnode);
                             }
