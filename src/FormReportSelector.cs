@@ -731,11 +731,11 @@ namespace ContractorsControl {
 								// позиция в диапазоне, начинающаяся с которой строки включают работы
 								int work_range_index = row_count;
 								// The first work row in a department uses the top_* styles with a
-								// thick upper border. After each work, colspan switches to
-								// "center". The style id is built as colspan + "_center" +
+								// thick upper border. After each work, row_position switches to
+								// "center". The style id is built as row_position + "_center" +
 								// weekend, so top_center_grey and center_center_grey must both
 								// exist in Styles.
-								string colspan = "top";
+								string row_position = "top";
 								for(int k = 0; k < frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes.Count; k ++)
 									if(IncludeWork(i, j, k, template.PeriodBegin, template.PeriodEnd)) {
 										// строка работы
@@ -746,11 +746,11 @@ namespace ContractorsControl {
 											if(IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) == 1) {
 												FormMain.Work work = (FormMain.Work)frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Tag;
 												sw.WriteLine("<Row>");
-												sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_left\">", colspan));
+												sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_left\">", row_position));
 												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
-													sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
+													sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", row_position));
 													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
@@ -766,7 +766,7 @@ namespace ContractorsControl {
 														else
 															weekend = "";
 														if(template.RepairStrings == true && template.PeriodBegin < template.PeriodEnd) {
-															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", day));
 															sw.WriteLine("</Cell>");
 														}
@@ -777,14 +777,14 @@ namespace ContractorsControl {
 															// text, so only the exact string "0" counts as
 															// empty.
 															if(days[day - 1].ToString() == "0")
-																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 															else {
 																// Flooding paints every non-zero cell black and
 																// ignores the weekend shading.
 																if(template.Flooding == true)
-																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center_black\">", colspan));
+																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center_black\">", row_position));
 																else
-																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 																sw.WriteLine(String.Format("<Data ss:Type=\"Number\">{0}</Data>", days[day - 1].ToString()));
 															}
 															sw.WriteLine("</Cell>");
@@ -793,12 +793,12 @@ namespace ContractorsControl {
 															// The total covers the contractor cells just written
 															// to its left. Example: 4 contractors give
 															// SUM(RC[-4]:RC[-1]).
-															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\" ss:Formula=\"=SUM(RC[-{1}]:RC[-1])\">", colspan, frmMain.Contractors.Count));
+															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\" ss:Formula=\"=SUM(RC[-{1}]:RC[-1])\">", row_position, frmMain.Contractors.Count));
 															sw.WriteLine("<Data ss:Type=\"Number\" />");
 															sw.WriteLine("</Cell>");
 														}
 														if(template.Note == true) {
-															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_right\">", colspan));
+															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_right\">", row_position));
 															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 															sw.WriteLine("</Cell>");
 														}
@@ -813,11 +813,11 @@ namespace ContractorsControl {
 												// The name cell spans as many rows as
 												// IncludeDaysCount returns: the loop below writes
 												// one row for each day that has data.
-												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
+												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, row_position));
 												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
-													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
+													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, row_position));
 													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
@@ -832,19 +832,19 @@ namespace ContractorsControl {
 													if(IncludeDay(i, j, k, day) == true) {
 														if(first_day == true) {
 															if(template.RepairStrings == true && template.PeriodBegin < template.PeriodEnd) {
-																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", day));
 																sw.WriteLine("</Cell>");
 															}
 															for(int l = 0; l < frmMain.Contractors.Count; l ++) {
 																ArrayList values = (ArrayList)frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Tag;
 																if(values[day - 1].ToString() == "0")
-																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 																else {
 																	if(template.Flooding == true)
-																		sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center_black\">", colspan));
+																		sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center_black\">", row_position));
 																	else
-																		sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																		sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 																	sw.WriteLine(String.Format("<Data ss:Type=\"Number\">{0}</Data>", values[day - 1].ToString()));
 																}
 																sw.WriteLine("</Cell>");
@@ -853,12 +853,12 @@ namespace ContractorsControl {
 																// The merged total sums the block from this row down
 																// through the rows below it. Example: 3 day rows and
 																// 4 contractors give SUM(R[2]C[-4]:RC[-1]).
-																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\" ss:Formula=\"=SUM(R[{0}]C[-{2}]:RC[-1])\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan, frmMain.Contractors.Count));
+																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\" ss:Formula=\"=SUM(R[{0}]C[-{2}]:RC[-1])\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, row_position, frmMain.Contractors.Count));
 																sw.WriteLine("<Data ss:Type=\"Number\" />");
 																sw.WriteLine("</Cell>");
 															}
 															if(template.Note == true) {
-																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
+																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", IncludeDaysCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, row_position));
 																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 																sw.WriteLine("</Cell>");
 															}
@@ -920,11 +920,11 @@ namespace ContractorsControl {
 											if(IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) == 1) {
 												FormMain.Work work = ((FormMain.Work)frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Tag);
 												sw.WriteLine("<Row>");
-												sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_left\">", colspan));
+												sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_left\">", row_position));
 												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
-													sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
+													sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", row_position));
 													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
@@ -935,7 +935,7 @@ namespace ContractorsControl {
 														// contractor. The same condition sets the width and
 														// the header for that column.
 														if(template.RepairStrings == true && frmMain.Contractors.Count > 1) {
-															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
+															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", row_position));
 															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text)));
 															sw.WriteLine("</Cell>");
 														}
@@ -948,12 +948,12 @@ namespace ContractorsControl {
 															else
 																weekend = "";
 															if(column_content[day - 1].ToString() == "0")
-																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 															else {
 																if(template.Flooding == true)
-																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center_black\">", colspan));
+																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center_black\">", row_position));
 																else
-																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 																sw.WriteLine(String.Format("<Data ss:Type=\"Number\">{0}</Data>", column_content[day - 1].ToString()));
 															}
 															sw.WriteLine("</Cell>");
@@ -962,12 +962,12 @@ namespace ContractorsControl {
 															// The total covers the day cells to the left, one
 															// per day in the period. Example: days 3–7 give
 															// SUM(RC[-5]:RC[-1]).
-															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\" ss:Formula=\"=SUM(RC[-{1}]:RC[-1])\">", colspan, (template.PeriodEnd - template.PeriodBegin + 1)));
+															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\" ss:Formula=\"=SUM(RC[-{1}]:RC[-1])\">", row_position, (template.PeriodEnd - template.PeriodBegin + 1)));
 															sw.WriteLine("<Data ss:Type=\"Number\" />");
 															sw.WriteLine("</Cell>");
 														}
 														if(template.Note == true) {
-															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_right\">", colspan));
+															sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_right\">", row_position));
 															sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 															sw.WriteLine("</Cell>");
 														}
@@ -982,11 +982,11 @@ namespace ContractorsControl {
 												// The merge height equals the number of contractors
 												// with data, which is the number of rows the loop
 												// below writes.
-												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
+												sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_left\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, row_position));
 												sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Text)));
 												sw.WriteLine("</Cell>");
 												if(template.Repair == true) {
-													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
+													sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, row_position));
 													sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.RepairsLabels[work.Repair].ToString())));
 													sw.WriteLine("</Cell>");
 												}
@@ -995,7 +995,7 @@ namespace ContractorsControl {
 													if(IncludeContractor(i, j, k, l, template.PeriodBegin, template.PeriodEnd) == true) {
 														if(first_contractor == true) {
 															if(template.RepairStrings == true && frmMain.Contractors.Count > 1) {
-																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", colspan));
+																sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center\">", row_position));
 																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(frmMain.treeViewTree.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text)));
 																sw.WriteLine("</Cell>");
 															}
@@ -1008,23 +1008,23 @@ namespace ContractorsControl {
 																else
 																	weekend = "";
 																if(column_content[day - 1].ToString() == "0")
-																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																	sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 																else {
 																	if(template.Flooding == true)
-																		sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center_black\">", colspan));
+																		sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center_black\">", row_position));
 																	else
-																		sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", colspan, weekend));
+																		sw.WriteLine(String.Format("<Cell ss:StyleID=\"{0}_center{1}\">", row_position, weekend));
 																	sw.WriteLine(String.Format("<Data ss:Type=\"Number\">{0}</Data>", column_content[day - 1].ToString()));
 																}
 																sw.WriteLine("</Cell>");
 															}
 															if(template.TotalByWork == true) {
-																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\" ss:Formula=\"=SUM(R[{0}]C[-{2}]:RC[-1])\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan, (template.PeriodEnd - template.PeriodBegin + 1)));
+																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_center\" ss:Formula=\"=SUM(R[{0}]C[-{2}]:RC[-1])\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, row_position, (template.PeriodEnd - template.PeriodBegin + 1)));
 																sw.WriteLine("<Data ss:Type=\"Number\" />");
 																sw.WriteLine("</Cell>");
 															}
 															if(template.Note == true) {
-																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, colspan));
+																sw.WriteLine(String.Format("<Cell ss:MergeDown=\"{0}\" ss:StyleID=\"{1}_right\">", IncludeContractorsCount(i, j, k, template.PeriodBegin, template.PeriodEnd) - 1, row_position));
 																sw.WriteLine(String.Format("<Data ss:Type=\"String\">{0}</Data>", SecurityElement.Escape(work.Note)));
 																sw.WriteLine("</Cell>");
 															}
@@ -1091,7 +1091,7 @@ namespace ContractorsControl {
 													}
 											}
 										}
-										colspan = "center";
+										row_position = "center";
 									}
 								if(template.TotalByDepartments == true) {
 									// From here on work_range_index holds the number of work rows
